@@ -3,7 +3,6 @@ using Board2.Shared.Dto.Posts;
 using Board2.Shared.Enums;
 using Board2.Shared.Models.Posts;
 using Core.Models;
-using Core.Models.Pagination;
 
 namespace Board2.Shared.Extensions;
 

@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using Board2.Shared.Dto;
 using Board2.Shared.Models;
-using Core.Interfaces;
 using Core.Models.Range;
 
 namespace Board2.Shared.Interfaces;
