@@ -20,7 +20,7 @@ public class ContactRequest : BaseEntry
     public required string Subject { get; set; }
 
     [Required(ErrorMessage = "Required")]
-    [RegularExpression(@"^[\w-\.]+@([\w-]+\.)+[\w-]{2,4}$", ErrorMessage = "Invalid email")]
+    [RegularExpression(@"^[\w-\.+]+@([\w-]+\.)+[\w-]{2,}$", ErrorMessage = "Invalid email")]
     public required string Email { get; set; }
 
     [MaxLength(8192, ErrorMessage = "Maximum 8192 characters")]

@@ -3,6 +3,7 @@ using Board2.Shared.Dto;
 using Board2.Shared.Dto.Account;
 using Board2.Shared.Dto.Playlists;
 using Board2.Shared.Dto.Posts;
+using Board2.Shared.Models;
 
 namespace Board2.Shared.Tests;
 
@@ -63,6 +64,8 @@ public class RequestValidationTests
     public static TheoryData<object> GoodRequests => new()
     {
         new RestorePasswordRequest { Email = "a_b@c-d.io" },
+        new ChangeEmailRequest { Email = "jane+board@example.studio" },
+        new ContactRequest { Subject = "Hello", Email = "a+b@mail.example.museum", Message = "Hi", UserId = null, Ip = "" },
         new ChangeUserNameRequest { UserName = " Jane_Doe1 " },
         new ChangeDisplayNameRequest { DisplayName = "Jane" },
         new ChangePasswordRequest { Password = "12345678" },

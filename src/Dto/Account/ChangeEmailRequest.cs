@@ -8,7 +8,7 @@ namespace Board2.Shared.Dto.Account;
 public class ChangeEmailRequest
 {
     [Required(ErrorMessage = "Required")]
-    [RegularExpression(@"^[\w-\.]+@([\w-]+\.)+[\w-]{2,4}$", ErrorMessage = "Invalid email")]
+    [RegularExpression(@"^[\w-\.+]+@([\w-]+\.)+[\w-]{2,}$", ErrorMessage = "Invalid email")]
     public string Email
     {
         // Setting null through init makes this getter throw.

@@ -8,7 +8,7 @@ namespace Board2.Shared.Dto.Account;
 public class RestorePasswordRequest
 {
     [Required(ErrorMessage = "Required")]
-    [RegularExpression(@"^[\w-\.]+@([\w-]+\.)+[\w-]{2,4}$", ErrorMessage = "Invalid email")]
+    [RegularExpression(@"^[\w-\.+]+@([\w-]+\.)+[\w-]{2,}$", ErrorMessage = "Invalid email")]
     public string Email
     {
         get => _email.Trim().ToLower();
