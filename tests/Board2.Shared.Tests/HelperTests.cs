@@ -2,6 +2,7 @@ using Board2.Shared.Extensions;
 using Board2.Shared.Interfaces.UI;
 using Board2.Shared.Models;
 using Board2.Shared.Models.Posts;
+using Board2.Shared.Models.Tags;
 using Core.Enums;
 
 namespace Board2.Shared.Tests;
@@ -16,6 +17,13 @@ public class HelperTests
         Assert.True(user.HasAttribute(UserAttribute.Premium));
         Assert.False(user.HasAttribute(UserAttribute.Admin));
         Assert.False(new User().HasAttribute(UserAttribute.Premium));
+    }
+
+    [Fact]
+    public void TagsWithTheSameIdAreEqual()
+    {
+        Assert.Single(new HashSet<Tag> { new() { Id = 1, Value = "fox" }, new() { Id = 1, Value = "fox" } });
+        Assert.NotEqual(new Tag { Id = 1, Value = "fox" }, new Tag { Id = 2, Value = "fox" });
     }
 
     [Fact]

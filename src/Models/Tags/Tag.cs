@@ -6,7 +6,7 @@ using Board2.Shared.Enums;
 namespace Board2.Shared.Models.Tags;
 
 /// <summary>
-/// Tag equality in hash sets goes by Id only through GetHashCode.
+/// Tag equality in hash sets goes by Id only, through Equals and GetHashCode.
 /// </summary>
 public class Tag
 {
@@ -38,6 +38,11 @@ public class Tag
     [NotMapped]
     public bool IsSubscribed { get; set; }
     
+    public override bool Equals(object? obj)
+    {
+        return obj is Tag tag && tag.Id == Id;
+    }
+
     public override int GetHashCode()
     {
         return Id.GetHashCode();
