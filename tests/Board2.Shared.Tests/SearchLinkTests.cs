@@ -22,6 +22,7 @@ public class SearchLinkTests
     [InlineData("?tags=a_b&type=image&sort=most_viewed&order=desc", "tags=a_b&type=image&sort=most_viewed")]
     [InlineData("?sort=latest&order=up&md=5&mxd=60", "order=asc&md=5&mxd=60")]
     [InlineData("?pf=399", "pf=399")]
+    [InlineData("?c=9&skip=2&tk=10", "c=9&skip=2&tk=10")]
     [InlineData("?pf=0&md=0&mxd=-1", "")]
     [InlineData("?pf=400&s=99&o=7&type=gif", "")]
     [InlineData("?tags=a=b&pf", "")]
@@ -67,8 +68,11 @@ public class SearchLinkTests
         };
 
         Assert.Equal("tags=a", request.ToNavString());
-        Assert.Equal("posts_Posted_True_False_5_7_Custom_False_tags=a", request.ToCacheString(5));
-        Assert.Equal("posts_Posted_True_False__7_Custom_False_tags=a", request.ToCacheString(null));
+        Assert.Equal("posts_Posted_True_False_5_7_Custom_False___tags=a", request.ToCacheString(5));
+
+        request.IncludeTagsJoin = new() { "j" };
+        request.ExcludeTags = new() { 3 };
+        Assert.Equal("posts_Posted_True_False__7_Custom_False_j_3_tags=a", request.ToCacheString(null));
     }
 
     [Fact]

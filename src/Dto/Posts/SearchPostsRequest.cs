@@ -146,9 +146,9 @@ public class SearchPostsRequest : RangeRequest
     {
         try
         {
-            // The whole string is decoded before splitting, so an encoded '&' or '=' in a tag
-            // becomes a separator.
-            string s = HttpUtility.UrlDecode(str);
+            // Each key and value is decoded after splitting, so an encoded '&' or '=' in a tag stays
+            // in the tag.
+            string s = str;
 
             int index = s.IndexOf('?');
             // Input without '?' returns defaults, so callers must pass the leading '?'.
@@ -164,7 +164,7 @@ public class SearchPostsRequest : RangeRequest
 
             foreach (string param in qs)
             {
-                string[] parts = param.Split('=');
+                string[] parts = param.Split('=').Select(HttpUtility.UrlDecode).ToArray();
                 // Pairs with no '=' or with more than one '=' are dropped.
                 if (parts.Length == 2)
                 {
@@ -211,6 +211,39 @@ public class SearchPostsRequest : RangeRequest
                                     req.Type = PostType.Image;
                                     break;
                                 }
+                            }
+
+                            break;
+                        }
+
+                        case CursorKey:
+                        {
+                            bool valid = long.TryParse(parts[1], out long cursor);
+                            if (valid)
+                            {
+                                req.Cursor = cursor;
+                            }
+
+                            break;
+                        }
+
+                        case SkipKey:
+                        {
+                            bool valid = int.TryParse(parts[1], out int skip);
+                            if (valid)
+                            {
+                                req.Skip = skip;
+                            }
+
+                            break;
+                        }
+
+                        case TakeKey:
+                        {
+                            bool valid = int.TryParse(parts[1], out int take);
+                            if (valid)
+                            {
+                                req.Take = take;
                             }
 
                             break;
@@ -303,11 +336,11 @@ public class SearchPostsRequest : RangeRequest
 
     /// <summary>
     /// Cache key; each field that changes results must be in it. Example:
-    /// "posts_Posted_False_False_5__None_False_tags=a".
+    /// "posts_Posted_False_False_5__None_False_j_3_tags=a".
     /// </summary>
     public string ToCacheString(int? userId)
     {
-        string str = $"posts_{Status}_{WithTags}_{WithPostData}_{userId}_{UploaderId}_{BlacklistType}_{CountTotal}_{ToNavString()}";
+        string str = $"posts_{Status}_{WithTags}_{WithPostData}_{userId}_{UploaderId}_{BlacklistType}_{CountTotal}_{string.Join('|', IncludeTagsJoin ?? [])}_{string.Join(',', ExcludeTags ?? [])}_{ToNavString()}";
         return str;
     }
 
